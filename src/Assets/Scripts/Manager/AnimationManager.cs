@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class AnimationManager : MonoBehaviour
+{
+    public void PlayAnimation(Animator anim)
+    {
+        anim.SetTrigger("OpenBox");
+    }
+}
