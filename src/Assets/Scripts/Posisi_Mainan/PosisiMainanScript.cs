@@ -262,7 +262,7 @@ public class PosisiMainanScript : MonoBehaviour
                 z = 999;
             }
 
-            if(z == 12 && a!= g && b!= g + 1)
+            if(z == 12 && (a != g || b != g + 1))
             {
                 benernih = 0;
                 BenerGak1(anim);
@@ -288,7 +288,7 @@ public class PosisiMainanScript : MonoBehaviour
                 z = 999;
             }
 
-            if(z == 12 && a!= g && b!= g - 1)
+            if(z == 12 && (a != g || b != g - 1))
             {
                 benernih = 0;
                 Penentuan(anim);
