@@ -87,6 +87,8 @@ public class GameTests
         Assert.Equal("CloseBox", Play.LastTrigger("Box" + BoxOf(23)));
         Assert.False(board.Mainan[20].activeSelf);
         Assert.False(board.Mainan[22].activeSelf);
+        Pick(21);
+        Assert.Equal("OpenBox", Play.LastTrigger("Box" + BoxOf(21)));
     }
 
     [Fact]
@@ -156,6 +158,8 @@ public class GameTests
         Host.Wait(61f);
         AssertWin("1", "1", "0");
         Assert.Equal("With 0 seconds left", Text("TimeLoser"));
+        Pair(2);
+        Assert.Equal("Points: 0", Text("PointText2"));
 
         Load("GameHard");
         Host.Wait(61f);

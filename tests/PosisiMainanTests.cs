@@ -18,8 +18,8 @@ public class PosisiMainanTests
         Host.Click(Box(2));
         Assert.Equal("Benar", log.ToString().Trim());
 
-        // 2 and 24: the last step of both BenerGak and BenerGak1.
-        foreach (var (first, second) in new[] { (5, 8), (2, 24) })
+        // 2 and 24: the last step of both BenerGak and BenerGak1; 2 and 3: no step of either.
+        foreach (var (first, second) in new[] { (5, 8), (2, 24), (2, 3) })
         {
             log.GetStringBuilder().Clear();
             Host.Click(Box(first));

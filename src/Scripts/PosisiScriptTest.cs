@@ -429,6 +429,7 @@ public class PosisiScriptTest : MonoBehaviour
         boxanim[pilih2].SetTrigger("CloseBox");
         Mainan[a - 1].SetActive(false);
         Mainan[b - 1].SetActive(false);
+        pilih1 = -1;
         CanTouch = true;
     }
     public void Box()

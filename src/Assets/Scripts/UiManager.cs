@@ -104,6 +104,8 @@ public class UiManager : MonoBehaviour
             //Player 1 have higher point
             if (poin.Player1Points > poin.Player2Points)
             {
+                //Stop the game
+                poin.CanTouch = false;
                 //Active the win Panel and change the win desc
                 WinUi.SetActive(true);
                 TitleWinner.text = "Player 1 Wins!";
@@ -112,12 +114,17 @@ public class UiManager : MonoBehaviour
                 LoserTitle.text = "Meanwhile, player 2 has : ";
                 PointLoser.text = poin.Player2Points.ToString() + " points";
                 TimeLoser.text = "With " + TimesLeft2.ToString() + " seconds left";
+                //Stop the time
+                TimeIsRunning1 = false;
+                TimeIsRunning2 = false;
             }
             
             //Player 2 have higher point
             else if (poin.Player1Points < poin.Player2Points)
             {
                 
+                //Stop the game
+                poin.CanTouch = false;
                 //Active the win Panel and change the win desc
                 WinUi.SetActive(true);
                 TitleWinner.text = "Player 2 Wins!";
@@ -126,6 +133,9 @@ public class UiManager : MonoBehaviour
                 LoserTitle.text = "Meanwhile, player 1 has : ";
                 PointLoser.text = poin.Player1Points.ToString() + " points";
                 TimeLoser.text = "With " + TimesLeft1.ToString() + " seconds left";
+                //Stop the time
+                TimeIsRunning1 = false;
+                TimeIsRunning2 = false;
             }
             
             //Check if the 2 player is having same point and time ran out at least for one of them

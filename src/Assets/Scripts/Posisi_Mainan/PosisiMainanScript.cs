@@ -266,6 +266,7 @@ public class PosisiMainanScript : MonoBehaviour
             {
                 benernih = 0;
                 BenerGak1(anim);
+                break;
             }
 
             g++;
