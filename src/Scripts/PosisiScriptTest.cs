@@ -100,145 +100,145 @@ public class PosisiScriptTest : MonoBehaviour
             random = Random.Range(0, 24);
             if (random == 0 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 1 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 2 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 3 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 4 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 5 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 6 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 7 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 8 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 9 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 10 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 11 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 12 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 13 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 14 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 15 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 16 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 17 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 18 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 19 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 20 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 21 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 22 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
             else if (random == 23 && taken[random] == 0)
             {
-                this.Mainan[turn].transform.position = posisi[random].transform.position;
+                Mainan[turn].transform.position = posisi[random].transform.position;
                 taken[random] = idbenda;
                 NextRandom();
             }
