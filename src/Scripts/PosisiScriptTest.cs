@@ -421,10 +421,10 @@ public class PosisiScriptTest : MonoBehaviour
         }
         sudah = 0;
     }
-    public IEnumerator SalahCoroutine(float Time)
+    public IEnumerator SalahCoroutine(float delay)
     {
         CanTouch = false;
-        yield return new WaitForSecondsRealtime(Time);
+        yield return new WaitForSecondsRealtime(delay);
         boxanim[pilih1].SetTrigger("CloseBox");
         boxanim[pilih2].SetTrigger("CloseBox");
         Mainan[a - 1].SetActive(false);
