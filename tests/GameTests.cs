@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 7 to 13: the game scenes, played as two players would.
+// The game scenes, played as two players would.
 public class GameTests
 {
     PosisiScriptTest board;

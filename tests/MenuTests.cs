@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 6: the intro and the menu.
+// The intro and the menu.
 public class MenuTests
 {
     [Fact]

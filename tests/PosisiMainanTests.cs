@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job 14: the older one-player board.
+// The older one-player board.
 public class PosisiMainanTests
 {
     [Fact]
